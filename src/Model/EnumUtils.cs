@@ -1,0 +1,32 @@
+using System;
+using System.Globalization;
+using System.Linq;
+
+namespace OpenPianoSchematico.Model
+{
+    public static class EnumUtils
+    {
+        /// <summary>
+        /// Relies on the enum values being 0..n-1 in declaration order, since the int value is used
+        /// as an array index.
+        /// </summary>
+        public static T NextClockWise<T>(this T de) where T : struct, IConvertible
+        {
+            int int_reStaurant = de.ToInt32(CultureInfo.InvariantCulture);
+            var items = ((T[])Enum.GetValues(typeof(T))).Cast<T>().ToArray();
+            if (int_reStaurant == 0)
+            {
+                return items[items.Length - 1];
+            }
+            return items[int_reStaurant - 1];
+        }
+
+        public static T NextCounterClockWise<T>(this T de) where T : struct, IConvertible
+        {
+            int int_reStaurant = de.ToInt32(CultureInfo.InvariantCulture);
+            var items = ((T[])Enum.GetValues(typeof(T))).Cast<T>().ToArray();
+            // Wraps from the last value back to index 0.
+            return items[(int_reStaurant + 1) % (items.Length)];
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace OpenPianoSchematico.Model
+{
+    /// <summary>
+    /// Carries no behaviour of its own beyond GrMultiElement.
+    /// </summary>
+    public class GrItinerary: GrMultiElement
+    {
+    }
+}
