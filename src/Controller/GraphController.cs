@@ -321,6 +321,12 @@ namespace OpenPianoSchematico.Controller
             // that already has two.
             if (this.elements.NumberOfElementsOfNode(start_node) < 2)
             {
+                // The first element of a plan sets the grid that its nodes are on.
+                if (this.elements.Count == 0)
+                {
+                    this.elements.XSnap = Settings.Instance.X_Snap;
+                    this.elements.YSnap = Settings.Instance.Y_Snap;
+                }
                 GrElement element = this.elm_builder.Build(this.frm_tools.CurrentElm, dir, this.frm_tools.VDirection, start_node, this.frm_tools.FlipIndex, start_node.Layer,true);
                 if (element != null)
                 {

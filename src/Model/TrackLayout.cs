@@ -38,7 +38,8 @@ namespace OpenPianoSchematico.Model
 
         /// <summary>
         /// Rescales coordinates from XSnap/YSnap to the new grid, e.g. X 60 at snap 20 going to
-        /// snap 30 becomes 90. Integer division truncates, and zero old snaps throw.
+        /// snap 30 becomes 90, which then becomes the grid XSnap/YSnap hold. Integer division
+        /// truncates.
         /// </summary>
         internal void UpdateSnap(int x_Snap, int y_Snap)
         {
@@ -47,6 +48,8 @@ namespace OpenPianoSchematico.Model
                 n.X = (n.X * x_Snap) / XSnap;
                 n.Y = (n.Y * y_Snap) / YSnap;
             }
+            XSnap = x_Snap;
+            YSnap = y_Snap;
         }
 
         public void AddRange(List<GrElement> elms)
