@@ -61,6 +61,12 @@ namespace TrackLayoutEditor.Tests
             Assert.Equal(1, main.controller.SelectedCount);
             main.controller.OnMouseLeftClick(new Point(400, 400));
             Assert.Equal(0, main.controller.SelectedCount);
+            // A track 25 long is selected a pixel off its line, as one 50 long is.
+            main = Plan.Open();
+            Settings.Instance.X_Snap = 25;
+            main.controller.OnMouseLeftClick(new Point(100, 100));
+            main.controller.OnMouseLeftClick(new Point(112, 101));
+            Assert.Equal(1, main.controller.SelectedCount);
         }
 
         [Fact]
@@ -132,8 +138,12 @@ namespace TrackLayoutEditor.Tests
             main.controller.Undo();
             main.controller.OnMouseLeftClick(new Point(100, 100));
             main.controller.OnMouseLeftClick(new Point(150, 100));
+            main.controller.OnMouseLeftClick(new Point(175, 100));
             main.controller.Undo();
             Assert.Equal(0, Plan.Save(main).Tracks.Single().Id);
+            // The track undone leaves the selection, so a layer set now reaches no node it shared.
+            main.controller.SetLayer(-1);
+            Assert.True(Plan.Pixel(main, 125, 100).B < 128);
             main.controller.OnNewFile();
             Assert.Null(typeof(OpenPianoSchematico.Controller.GraphController).GetField("current_file_name",
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main.controller));

@@ -68,6 +68,7 @@ namespace OpenPianoSchematico.Controller
                 // on every small addition.
                 if (x_max > this.my_bmp.Width || y_max > this.my_bmp.Height)
                 {
+                    this.my_bmp.Dispose();
                     this.my_bmp = new Bitmap(x_max + 4 * x_off, y_max + 4 * y_off);
                 }
             }
@@ -106,6 +107,7 @@ namespace OpenPianoSchematico.Controller
                 this.frm_tools.EdgeL = dbl.X_Snap;
                 // Clears and refills the existing collection rather than replacing it, because
                 // elm_builder was built on this same instance.
+                this.selected_elements.Clear();
                 this.elements.Clear();
                 this.elements.AddRange(el);
                 this.elements.XSnap = dbl.X_Snap;
@@ -232,23 +234,25 @@ namespace OpenPianoSchematico.Controller
             }
         }
         /// <summary>
-        /// Removes the last element added, which is not necessarily the last change; does nothing
-        /// on an empty layout.
+        /// Removes the last element added, which is not necessarily the last change, and drops it
+        /// from the selection; does nothing on an empty layout.
         /// </summary>
         internal void Undo()
         {
             if (elements.Count > 0)
             {
+                this.selected_elements.Remove(elements[elements.Count - 1]);
                 elements.RemoveAt(elements.Count - 1);
                 this.redraw();
             }
         }
         /// <summary>
-        /// Forgets the file name so the next save asks for a new one.
+        /// Forgets the file name and the selection, so the next save asks for a new name.
         /// </summary>
         internal void OnNewFile()
         {
             this.current_file_name = null;
+            this.selected_elements.Clear();
             this.elements.Clear();
             this.redraw();
         }
@@ -296,8 +300,8 @@ namespace OpenPianoSchematico.Controller
         public void AddStation()
         {
             var elements_inc = this.selected_elements.OfType<GrTrackElement>().ToList();
-            // The id is one above the largest existing id; Max throws if the layout is empty.
-            GrStation station = new GrStation() { ElementsIncluded = elements_inc, Id = elements.Max((xx) => { return xx.Id; })+1 };
+            // The id is one above the largest existing id, or 0 in an empty layout.
+            GrStation station = new GrStation() { ElementsIncluded = elements_inc, Id = elements.Count > 0 ? elements.Max((xx) => { return xx.Id; })+1 : 0 };
             elements.Add(station);
             this.redraw();
         }
@@ -370,7 +374,7 @@ namespace OpenPianoSchematico.Controller
                     Coordinates = new Point(x_center, y_center),
                     Layer = 0
                 }, flip_index, 0,false);
-                gr.Draw(g, Color.Black, 1.0f, null, null);
+                if (gr != null) gr.Draw(g, Color.Black, 1.0f, null, null);
                 draw_pointer(g, x_center, y_center);
             }
             return bmp;

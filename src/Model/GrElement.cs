@@ -61,18 +61,18 @@ namespace OpenPianoSchematico.Model
 
         protected static Int32 triangle_area(Point p1, Point p2, Point p3)
         {
-            // Integer division by 2 drops the half-unit, so odd twice-areas are rounded down.
-            return Math.Abs(((p1.X * (p2.Y - p3.Y)) + (p2.X * (p3.Y - p1.Y)) + (p3.X * (p1.Y - p2.Y))) / 2);
+            // Twice the area, kept whole so that no half-unit is lost; the callers only compare sums.
+            return Math.Abs((p1.X * (p2.Y - p3.Y)) + (p2.X * (p3.Y - p1.Y)) + (p3.X * (p1.Y - p2.Y)));
         }
 
         /// <summary>
         /// The point is inside when the four triangles it makes with the corners add up exactly to
-        /// the rectangle's area. Because areas are truncated, points on the edge can fail.
+        /// the rectangle's area.
         /// </summary>
         protected static bool check_if_point_is_within_rectangle(Point p1, Point p2, Point p3,
                                                                  Point p4, Point tc)
         {
-            // Calculate original rectangle area
+            // Calculate twice the original rectangle area
             float original = triangle_area(p1, p2, p3) + triangle_area(p1, p4, p3);
 
             // Calculate the sum of areas of triangles
