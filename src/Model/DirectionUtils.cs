@@ -32,51 +32,42 @@ namespace OpenPianoSchematico.Model
         /// </summary>
         public static DirectionEnum NextClockWise(this DirectionEnum de)
         {
-            int int_reStaurant = (int)de;
-            if (int_reStaurant == 0)
+            if (de == DirectionEnum.A000)
             {
                 return DirectionEnum.A315;
             }
-            return (DirectionEnum)(int_reStaurant - 1);
+            return (DirectionEnum)((int)de - 1);
         }
 
         public static DirectionEnum NextCounterClockWise(this DirectionEnum de)
         {
-            DirectionEnum iDirection = de;
-            int enumLength = DirectionUtils.Count;
             // Counter-clockwise is +1 modulo the count, for example A315 (7) gives (7+1)%8 = 0.
-            return (DirectionEnum)(((int)iDirection + 1) % enumLength);
+            return (DirectionEnum)(((int)de + 1) % DirectionUtils.Count);
         }
 
         public static DirectionEnum Rotate180(this DirectionEnum de)
         {
-            DirectionEnum iDirection = de;
-            int enumLength = DirectionUtils.Count;
             // Adding 4 steps of 45 degrees gives 180, for example value 6 becomes (6+4)%8 = 2.
-            return (DirectionEnum)(((int)iDirection + 4) % enumLength);
+            return (DirectionEnum)(((int)de + 4) % DirectionUtils.Count);
         }
 
         public static bool IsRight(this DirectionEnum de)
         {
-            int int_reStaurant = (int)de;
-            // Right means the values 0, 1 and A315; the values just above and below A000 count as
-            // well as A000 itself.
-            if (int_reStaurant == 0 || int_reStaurant == 1 || de == DirectionEnum.A315) { return true; }
+            // Right means A000 and the directions just above and below it, A045 and A315.
+            if (de == DirectionEnum.A000 || de == DirectionEnum.A045 || de == DirectionEnum.A315) { return true; }
             return false;
         }
 
         public static bool IsLeft(this DirectionEnum de)
         {
-            int int_reStaurant = (int)de;
-            // Left means the values 3, 4 and 5, the three around A180.
-            if (int_reStaurant == 3 || int_reStaurant == 4 || int_reStaurant == 5) { return true; }
+            // Left means the three directions around A180.
+            if (de == DirectionEnum.A135 || de == DirectionEnum.A180 || de == DirectionEnum.A225) { return true; }
             return false;
         }
 
         public static bool IsHorizontal(this DirectionEnum de)
         {
-            int int_reStaurant = (int)de;
-            if (int_reStaurant == 0 || de == DirectionEnum.A180) { return true; }
+            if (de == DirectionEnum.A000 || de == DirectionEnum.A180) { return true; }
             return false;
         }
 

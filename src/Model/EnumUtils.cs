@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Linq;
 
 namespace OpenPianoSchematico.Model
 {
@@ -12,21 +11,21 @@ namespace OpenPianoSchematico.Model
         /// </summary>
         public static T NextClockWise<T>(this T de) where T : struct, IConvertible
         {
-            int int_reStaurant = de.ToInt32(CultureInfo.InvariantCulture);
-            var items = ((T[])Enum.GetValues(typeof(T))).Cast<T>().ToArray();
-            if (int_reStaurant == 0)
+            int int_value = de.ToInt32(CultureInfo.InvariantCulture);
+            var items = (T[])Enum.GetValues(typeof(T));
+            if (int_value == 0)
             {
                 return items[items.Length - 1];
             }
-            return items[int_reStaurant - 1];
+            return items[int_value - 1];
         }
 
         public static T NextCounterClockWise<T>(this T de) where T : struct, IConvertible
         {
-            int int_reStaurant = de.ToInt32(CultureInfo.InvariantCulture);
-            var items = ((T[])Enum.GetValues(typeof(T))).Cast<T>().ToArray();
+            int int_value = de.ToInt32(CultureInfo.InvariantCulture);
+            var items = (T[])Enum.GetValues(typeof(T));
             // Wraps from the last value back to index 0.
-            return items[(int_reStaurant + 1) % (items.Length)];
+            return items[(int_value + 1) % (items.Length)];
         }
     }
 }
