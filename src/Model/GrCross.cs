@@ -62,7 +62,7 @@ namespace OpenPianoSchematico.Model
             return GrTrackElement.IsSelected(p, A, C) || GrTrackElement.IsSelected(p, B, D);
         }
 
-        protected override void Draw(Graphics g, Pen pen, Brush bush, Font font, Brush bkg_brush, bool draw_background)
+        protected override void Draw(Graphics g, Pen pen, Brush brush, Font font, Brush bkg_brush, bool draw_background)
         {
             if (draw_background)
             {
@@ -71,7 +71,7 @@ namespace OpenPianoSchematico.Model
             }
             // The label is anchored at node A.
             Point tl = this.A.Coordinates;
-            if (font != null) { g.DrawString(this.Text, font, bush, tl); }
+            if (font != null) { g.DrawString(this.Text, font, brush, tl); }
             g.DrawLine(pen, this.A.Coordinates, this.C.Coordinates);
             g.DrawLine(pen, this.B.Coordinates, this.D.Coordinates);
         }

@@ -7,9 +7,9 @@ namespace OpenPianoSchematico.Model
     [Serializable]
     public class GrDeadEnd : GrEdge
     {
-        protected override void Draw(Graphics g, Pen pen, Brush bush, Font font, Brush bkground, bool draw_background)
+        protected override void Draw(Graphics g, Pen pen, Brush brush, Font font, Brush bkground, bool draw_background)
         {
-            base.Draw(g, pen, bush, font, bkground, draw_background);
+            base.Draw(g, pen, brush, font, bkground, draw_background);
 
             // Draws a 10 pixel bar across the track at B; sin and cos are scaled by 5 along the
             // unit normal.

@@ -7,9 +7,9 @@ namespace OpenPianoSchematico.Model
     {
         public GrDoubleSwitch(GrNode a, GrNode b, GrNode c, GrNode d) : base(a, b, c, d) { }
         public GrDoubleSwitch(GrNode[] nodes) : base(nodes) { }
-        protected override void Draw(Graphics g, Pen pen, Brush bush, Font font, Brush bkg_brush, bool draw_background)
+        protected override void Draw(Graphics g, Pen pen, Brush brush, Font font, Brush bkg_brush, bool draw_background)
         {
-            base.Draw(g, pen, bush, font, bkg_brush, draw_background);
+            base.Draw(g, pen, brush, font, bkg_brush, draw_background);
             // The midpoint of A-C is the crossing point used as the control for both curves.
             int midx = this.A.X - (this.A.X - this.C.X) / 2;
             int midy = this.A.Y - (this.A.Y - this.C.Y) / 2;

@@ -6,7 +6,7 @@ namespace OpenPianoSchematico.Model
 {
     public class GrEdge : GrTrackElement
     {
-        protected override void Draw(Graphics g, Pen pen, Brush bush, Font font, Brush bkg_brush, bool draw_background)
+        protected override void Draw(Graphics g, Pen pen, Brush brush, Font font, Brush bkg_brush, bool draw_background)
         {
             if (draw_background)
             {
@@ -14,7 +14,7 @@ namespace OpenPianoSchematico.Model
             }
             g.DrawLine(pen, this.A.Coordinates, this.B.Coordinates);
             Point tl = this.A.Coordinates;
-            if (font != null) { g.DrawString(this.Text, font, bush, tl); }
+            if (font != null) { g.DrawString(this.Text, font, brush, tl); }
         }
 
         public override int GetHighestId()

@@ -16,7 +16,7 @@ namespace OpenPianoSchematico.Model
     public abstract class GrElement
     {
         public abstract GrNode GetProximity(Point p, out DirectionEnum dir);
-        protected abstract void Draw(Graphics g, Pen pen, Brush bush, Font font, Brush bkg_brush, bool draw_background);
+        protected abstract void Draw(Graphics g, Pen pen, Brush brush, Font font, Brush bkg_brush, bool draw_background);
         public int Id { get; set; }
         public String Text { get; set; } // place for description
 

@@ -63,7 +63,7 @@ namespace OpenPianoSchematico.Model
             get { return -2; }
             set { ; } //to avoid Layer setting...
         }
-        protected override void Draw(Graphics g, Pen pen, Brush bush, Font font, Brush bkg_brush, bool draw_background)
+        protected override void Draw(Graphics g, Pen pen, Brush brush, Font font, Brush bkg_brush, bool draw_background)
         {
             // The box is filled before the outline and text are drawn, so both stay visible on top
             // of it.
@@ -76,7 +76,7 @@ namespace OpenPianoSchematico.Model
             // Centre of the box: halfway between corners 0 and 1 horizontally, and 0 and 3
             // vertically.
             var text_pos = new Point(((outer[1].X - outer[0].X) / 2) + outer[0].X, ((outer[3].Y - outer[0].Y) / 2) + outer[0].Y);
-            if (font != null) g.DrawString(Text, font, bush, text_pos);
+            if (font != null) g.DrawString(Text, font, brush, text_pos);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace OpenPianoSchematico.Model
                 A,B,C
             };
         }
-        protected override void Draw(Graphics g, Pen pen, Brush bush, Font font, Brush bkg_brush, bool draw_background)
+        protected override void Draw(Graphics g, Pen pen, Brush brush, Font font, Brush bkg_brush, bool draw_background)
         {
             if (draw_background)
             {
@@ -23,7 +23,7 @@ namespace OpenPianoSchematico.Model
                 g.FillPolygon(bkg_brush, GrTrackElement.GetSelectionZone(A, C).ToArray());
             }
             Point text_pos = A.Coordinates;
-            if (font != null) g.DrawString(Text, font, bush, text_pos);
+            if (font != null) g.DrawString(Text, font, brush, text_pos);
             g.DrawLine(pen, A.Coordinates, B.Coordinates);
             g.DrawLine(pen, A.Coordinates, C.Coordinates);
         }
