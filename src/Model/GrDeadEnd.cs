@@ -16,7 +16,7 @@ namespace OpenPianoSchematico.Model
             int deltax = this.B.X - this.A.X;
             int deltay = this.B.Y - this.A.Y;
             // A zero-length edge (A equal to B) divides by zero here and produces NaN offsets.
-            Double d = Math.Sqrt((double)(deltax * deltax + deltay * deltay));
+            Double d = Math.Sqrt(deltax * deltax + deltay * deltay);
             Double sin = ((double)deltay) * 5 / d;
             Double cos = ((double)deltax) * 5 / d;
             Point p1 = new Point(this.B.X - (int)sin, this.B.Y + (int)cos);

@@ -39,8 +39,6 @@ namespace OpenPianoSchematico.Model
         }
         public static bool IsSelected(Point p, GrNode A, GrNode B)
         {
-            var pA = A.Coordinates;
-            var pB = B.Coordinates;
             List<Point> el = GetSelectionZone(A, B);
             return GrElement.check_if_point_is_within_rectangle(el[0], el[1], el[2], el[3], p);
         }
