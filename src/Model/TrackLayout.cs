@@ -154,7 +154,7 @@ namespace OpenPianoSchematico.Model
         /// Collects nodes near p with a count of elements touching each. It returns the last one
         /// touched by exactly one element, so only open ends are offered; null if none.
         /// </summary>
-        public NodeProperties GetNearbyOrCreateNew(Point p)
+        public NodeProperties GetNearbyOpenEnd(Point p)
         {
             List<NodeProperties> n_res = new List<NodeProperties>();
             foreach (GrElement el_it in this)
@@ -243,7 +243,7 @@ namespace OpenPianoSchematico.Model
             }
             else
             {
-                NodeProperties n_p = GetNearbyOrCreateNew(p);
+                NodeProperties n_p = GetNearbyOpenEnd(p);
                 if (n_p != null)
                 {
                     dir = n_p.ElDir;
