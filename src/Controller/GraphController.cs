@@ -54,16 +54,16 @@ namespace OpenPianoSchematico.Controller
                 // left of x 40 or above y 20.
                 int x_off = 2 * this.frm_tools.EdgeL;
                 int y_off = 2 * this.frm_tools.SwitchH;
-                int x_min = elements.Nodes.Min((nnn) => { return nnn.X; });
-                int y_min = elements.Nodes.Min((nnn) => { return nnn.Y; });
+                int x_min = elements.Nodes.Min((node) => { return node.X; });
+                int y_min = elements.Nodes.Min((node) => { return node.Y; });
                 // Shifts the whole layout so the leftmost and topmost nodes land on the margin,
                 // which keeps negative coordinates off the bitmap.
                 if (x_min < x_off || y_min < y_off)
                 {
                     elements.Translate(x_off - x_min, y_off - y_min);
                 }
-                int x_max = elements.Nodes.Max((nnn) => { return nnn.X; })+2*x_off;
-                int y_max = elements.Nodes.Max((nnn) => { return nnn.Y; })+2*y_off;
+                int x_max = elements.Nodes.Max((node) => { return node.X; })+2*x_off;
+                int y_max = elements.Nodes.Max((node) => { return node.Y; })+2*y_off;
                 // The bitmap only grows, never shrinks, and gets extra room so it is not rebuilt
                 // on every small addition.
                 if (x_max > this.my_bmp.Width || y_max > this.my_bmp.Height)
@@ -80,7 +80,7 @@ namespace OpenPianoSchematico.Controller
                     g.FillRectangle(br, new Rectangle(0, 0, this.my_bmp.Width, this.my_bmp.Height));
                 }
                 // Drawn in ascending layer order, so higher layers paint over lower ones.
-                foreach (var el in elements.OrderBy((xy) => { return xy.Layer; }).ToList())
+                foreach (var el in elements.OrderBy((el) => { return el.Layer; }).ToList())
                 {
                     bool is_selected = this.selected_elements.Contains(el);
                     el.Draw(g, draw_color(el.Layer), draw_thick(is_selected), this.frm_main.Font,bkground);
@@ -301,7 +301,7 @@ namespace OpenPianoSchematico.Controller
         {
             var elements_inc = this.selected_elements.OfType<GrTrackElement>().ToList();
             // The id is one above the largest existing id, or 0 in an empty layout.
-            GrStation station = new GrStation() { ElementsIncluded = elements_inc, Id = elements.Count > 0 ? elements.Max((xx) => { return xx.Id; })+1 : 0 };
+            GrStation station = new GrStation() { ElementsIncluded = elements_inc, Id = elements.Count > 0 ? elements.Max((el) => { return el.Id; })+1 : 0 };
             elements.Add(station);
             this.redraw();
         }

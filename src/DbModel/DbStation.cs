@@ -12,7 +12,7 @@ namespace OpenPianoSchematico.DbModel
         public DbStation() { }
         public DbStation(GrStation grStation)
         {
-            TracksIds = grStation.ElementsIncluded.Select(xx => xx.Id).ToList();
+            TracksIds = grStation.ElementsIncluded.Select(el => el.Id).ToList();
             Id = grStation.Id;
             Text = grStation.Text;
         }

@@ -73,7 +73,7 @@ namespace OpenPianoSchematico.DbModel
                 // Nodes shared by several elements are written once, keyed by Id.
                 foreach (var n in element.GetNodes())
                 {
-                    if (!Nodes.Any(xx => xx.Id == n.Id))
+                    if (!Nodes.Any(node => node.Id == n.Id))
                         Nodes.Add(new DbNode(n));
                 }
                 

@@ -14,7 +14,7 @@ namespace OpenPianoSchematico.Model
         public override int GetHighestId()
         {
             // Throws if any node is null, because Max reads the Id of each one.
-            return this.GetNodes().Max(nnn => nnn.Id);
+            return this.GetNodes().Max(node => node.Id);
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace OpenPianoSchematico.Model
             {
                 // The element's layer is the lowest layer among its nodes; setting it writes the
                 // same value to every node.
-                return this.GetNodes().Min(xx => xx.Layer);
+                return this.GetNodes().Min(node => node.Layer);
             }
             set
             {

@@ -13,7 +13,7 @@ namespace OpenPianoSchematico.Model
         {
             get
             {
-                return this.Elements.SelectMany(xx => xx.GetNodes()).ToList();
+                return this.Elements.SelectMany(el => el.GetNodes()).ToList();
             }
         }
 

@@ -68,7 +68,7 @@ namespace OpenPianoSchematico.Model
             if (ret != null)
             {
                 if(m_tl.Count > 0)
-                    ret.Id = m_tl.Max(zzz => zzz.Id) + 1;
+                    ret.Id = m_tl.Max(el => el.Id) + 1;
                 else
                     ret.Id = 0;
             }

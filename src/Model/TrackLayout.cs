@@ -24,11 +24,11 @@ namespace OpenPianoSchematico.Model
         /// </summary>
         public void Add(GrElement elm)
         {
-            if(!this.Any(xxxx=>xxxx.Id == elm.Id))
+            if(!this.Any(el=>el.Id == elm.Id))
             {
                 foreach (var n in elm.GetNodes())
                 {
-                    if(!Nodes.Any(x => x.Id == n.Id)) Nodes.Add(n);
+                    if(!Nodes.Any(node => node.Id == n.Id)) Nodes.Add(n);
                 }
                 base.Add(elm);
                 return;
@@ -70,7 +70,7 @@ namespace OpenPianoSchematico.Model
         /// </summary>
         public int NumberOfElementsOfNode(GrNode n)
         {
-            return this.Count(xx => xx.GetNodes().FirstOrDefault(nn => nn.Id == n.Id) != null);
+            return this.Count(el => el.GetNodes().FirstOrDefault(node => node.Id == n.Id) != null);
         }
         /// <summary>
         /// Node types are loaded before stations, because stations look up their track elements by
@@ -108,7 +108,7 @@ namespace OpenPianoSchematico.Model
             foreach(var sta in db.Stations)
             {
                 var el = new GrStation() { Text = sta.Text, Id = sta.Id };
-                var tracks = this.OfType<GrTrackElement>().Where(xx => sta.TracksIds.Contains(xx.Id)).ToList();
+                var tracks = this.OfType<GrTrackElement>().Where(track => sta.TracksIds.Contains(track.Id)).ToList();
                 el.ElementsIncluded = tracks;
                 this.Add(el);
             }
@@ -119,8 +119,8 @@ namespace OpenPianoSchematico.Model
         /// </summary>
         private GrNode node_db_to_int(List<DbNode> nodes, int node_id)
         {
-            var sel_node = nodes.FirstOrDefault(xx => xx.Id == node_id);
-            var n = Nodes.FirstOrDefault(xx => xx.Id == node_id);
+            var sel_node = nodes.FirstOrDefault(node => node.Id == node_id);
+            var n = Nodes.FirstOrDefault(node => node.Id == node_id);
             if (n== null)
             {
                 n = new GrNode() { Id = sel_node.Id, Coordinates = new Point(sel_node.X, sel_node.Y), Layer = sel_node.Layer };
@@ -146,7 +146,7 @@ namespace OpenPianoSchematico.Model
             get
             {
                 if (Nodes.Count == 0) return 1;
-                return Nodes.Max(xxx => xxx.Id) + 1;
+                return Nodes.Max(node => node.Id) + 1;
             }
         }
 
@@ -163,7 +163,7 @@ namespace OpenPianoSchematico.Model
                 var n = el_it.GetProximity(p, out direction);
                 if (n != null)
                 {
-                    var nn = n_res.FirstOrDefault(xy => xy.Node.Id == n.Id);
+                    var nn = n_res.FirstOrDefault(props => props.Node.Id == n.Id);
                     if (nn == null)
                     {
                         NodeProperties np = new NodeProperties(n, direction, 1);
@@ -220,7 +220,7 @@ namespace OpenPianoSchematico.Model
             List<GrElement> ret = new List<GrElement>();
             foreach (GrElement el_it in this)
             {
-                if(el_it.GetNodes().Any(xxx => xxx.Id == n.Id))
+                if(el_it.GetNodes().Any(node => node.Id == n.Id))
                 {
                     ret.Add(el_it);
                 }
