@@ -80,7 +80,7 @@ namespace OpenPianoSchematico.Controller
                     g.FillRectangle(br, new Rectangle(0, 0, this.my_bmp.Width, this.my_bmp.Height));
                 }
                 // Drawn in ascending layer order, so higher layers paint over lower ones.
-                foreach (var el in elements.OrderBy((el) => { return el.Layer; }).ToList())
+                foreach (var el in elements.OrderBy((element) => { return element.Layer; }).ToList())
                 {
                     bool is_selected = this.selected_elements.Contains(el);
                     el.Draw(g, draw_color(el.Layer), draw_thick(is_selected), this.frm_main.Font,bkground);
